@@ -7,7 +7,7 @@ namespace Infrastructure
     {
         public static void AddInfrastructure(this IServiceCollection services)
         {
-            services.AddDbContext<ApplicationDbContext>(options => options.UseSqlServer(@"Server=localhost;Database=ApplicationDb;User Id=sa;Password=<password>;TrustServerCertificate=True"), contextLifetime: ServiceLifetime.Scoped, optionsLifetime: ServiceLifetime.Scoped);
+            services.AddDbContext<ApplicationDbContext>(options => options.UseSqlServer(@"Server=localhost;Database=ApplicationDb;User Id=sa;Password=<password>;TrustServerCertificate=True"));
         }
     }
 }
